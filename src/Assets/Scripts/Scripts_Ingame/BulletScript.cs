@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class BulletScript : MonoBehaviour {
+
+	public Rigidbody2D rocket;
+	public Renderer flash;
+	public float speed = 10f;
+
+	// Use this for initialization
+	void Start () {
+		flash.GetComponent<Renderer> ().enabled = false;
+	}
+
+	void FireRocket()
+	{
+		Rigidbody2D bullet = (Rigidbody2D)Instantiate (rocket, transform.position, transform.rotation);
+		bullet.velocity = transform.right * speed;
+	}
+
+	void FixedUpdate () {
+	
+		if (Input.GetButtonDown ("Fire1")) {
+			FireRocket ();
+			flash.GetComponent<Renderer> ().enabled = true;
+		}
+		else 
+			flash.GetComponent<Renderer> ().enabled = false;
+
+	}
+}

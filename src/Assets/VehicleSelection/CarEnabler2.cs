@@ -1,0 +1,24 @@
+using UnityEngine;
+using System.Collections;
+
+public class CarEnabler : MonoBehaviour
+{
+	public Transform objectWithOtherScript;
+	public Transform levelasync;
+
+	public void Awake ()
+	{
+		DontDestroyOnLoad (transform.gameObject);
+	}
+
+	public IEnumerator LoadLevelWithProgress(string levelToLoad)
+	{
+		levelasync.gameObject.SetActive (true);
+		AsyncOperation async = Application.LoadLevelAsync(levelToLoad);
+		while (!async.isDone) 
+		{
+			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).enabled = true;
+			yield return null;
+		}
+	}
+}

@@ -11,7 +11,7 @@ public class BulletScript : MonoBehaviour {
 		flash.GetComponent<Renderer> ().enabled = false;
 	}
 
-	void FireRocket()
+	public void FireRocket()
 	{
 		Rigidbody2D bullet = (Rigidbody2D)Instantiate (rocket, transform.position, transform.rotation);
 		bullet.velocity = transform.right * speed;

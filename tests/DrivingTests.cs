@@ -54,6 +54,7 @@ public class DrivingTests : EngineTest
 	{
 		var car = Car(false);
 		var body = car.GetComponent<Rigidbody2D>();
+		car.transform.position = new Vector3(0, 5, 0);
 		Engine.Hold(KeyCode.A);
 		Engine.Frame();
 		Assert.False(car.isgrounded);
@@ -66,7 +67,7 @@ public class DrivingTests : EngineTest
 		Engine.Press(KeyCode.R);
 		Engine.Frame();
 		Assert.True(car.transform.right == Vector3.right);
-		Assert.Equal(3, car.transform.position.y, 4);
+		Assert.Equal(8, car.transform.position.y, 4);
 	}
 
 	[Fact]

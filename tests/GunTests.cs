@@ -42,7 +42,7 @@ public class GunTests : EngineTest
 		Engine.Frame();
 		Assert.False(flash.enabled);
 		Engine.PressButton("Fire1");
-		Engine.Frame();
+		Engine.Frame(0.01f);
 		var rocket = GameObject.Find("Shell rocket(Clone)");
 		Assert.True(rocket.transform.position == new Vector3(2, 1, 0));
 		Assert.True(rocket.GetComponent<Rigidbody2D>().velocity == new Vector3(0, 10, 0));

@@ -32,7 +32,7 @@ public class LevelTests : EngineTest
 		Engine.Click(selector.gameObject);
 		Assert.True(selector.levelasync.gameObject.activeSelf);
 		Assert.False(spawner.enabled);
-		Engine.Frames(2);
+		Engine.Frames(3);
 		Assert.Equal("Level 1", Application.loadedLevelName);
 		Assert.True(spawner.enabled);
 		Assert.False(selector.LevelSel.gameObject.activeSelf);
@@ -56,18 +56,21 @@ public class LevelTests : EngineTest
 	}
 
 	[Fact]
-	public void CarEnablerEnablesTheSpawnerWhileTheLevelLoads()
+	public void CarEnablerLoadsTheLevelThenEnablesTheSpawner()
 	{
 		var spawner = Spawner();
+		spawner.VehOne = Engine.Prefab("Jeep");
+		spawner.theSpawn = spawner.transform;
+		spawner.isVehOne = true;
 		var enabler = new GameObject("CarEnabler").AddComponent<CarEnabler>();
 		enabler.objectWithOtherScript = spawner.transform;
 		enabler.levelasync = Loading();
 		enabler.StartCoroutine(enabler.LoadLevelWithProgress("Level 1"));
 		Assert.True(enabler.levelasync.gameObject.activeSelf);
-		Assert.True(spawner.enabled);
-		Engine.Frame();
+		Engine.Frames(3);
 		Assert.Equal("Level 1", Application.loadedLevelName);
 		Assert.True(enabler != null && spawner != null);
+		Assert.True(GameObject.Find("Jeep(Clone)") != null);
 	}
 
 	[Fact]
@@ -119,7 +122,7 @@ public class LevelTests : EngineTest
 	[Fact]
 	public void FinishUnlocksLevelOneOnTheMenu()
 	{
-		Texture2D unlocked = new Texture2D(), locked = new Texture2D();
+		Texture2D unlocked = new Texture2D { width = 64, height = 32 }, locked = new Texture2D { width = 64, height = 32 };
 		Engine.Reset();
 		Engine.AddLevel("Main Menu", () =>
 		{
@@ -131,9 +134,10 @@ public class LevelTests : EngineTest
 		Application.LoadLevel("Main Menu");
 		Engine.Frame();
 		Assert.Same(locked, Assert.Single(Engine.drawn).image);
+		Assert.Equal(new Rect(-1.8f, 2, 64, 32), Engine.drawn[0].rect);
 		Application.LoadLevel("Level 1");
-		var player = new GameObject("Car") { tag = "Player" }.AddComponent<Collider>();
-		new GameObject("Unlock").AddComponent<ColideUnlock>().SendMessage("OnTriggerEnter", player);
+		var player = new GameObject("Car") { tag = "Player" }.AddComponent<Collider2D>();
+		new GameObject("Unlock").AddComponent<ColideUnlock>().SendMessage("OnTriggerEnter2D", player);
 		Assert.Equal(1, PlayerPrefs.GetInt("SavedLevel"));
 		Assert.Equal("Main Menu", Application.loadedLevelName);
 		Engine.Frame();

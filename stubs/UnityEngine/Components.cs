@@ -13,6 +13,7 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
+		public int width, height;
 	}
 
 	public class Texture2D : Texture
@@ -97,10 +98,6 @@ namespace UnityEngine
 		public static int width = 1920, height = 1200;
 	}
 
-	public class Collider : Component
-	{
-	}
-
 	public class Collider2D : Component
 	{
 	}
@@ -123,6 +120,7 @@ namespace UnityEngine
 	public struct RaycastHit2D
 	{
 		public Vector2 point;
+		public Collider2D collider;
 	}
 
 	public static class Physics2D
@@ -145,6 +143,7 @@ namespace UnityEngine
 				{
 					distance = near;
 					hit.point = origin + d * near;
+					hit.collider = box;
 				}
 			}
 			return hit;

@@ -15,6 +15,7 @@ namespace UnityEngine
 		internal static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
 		internal static readonly List<(string name, Action create)> levels = new List<(string, Action)>();
 		internal static int frame;
+		static float fixedTime;
 		public static readonly List<(Rect rect, string text, Texture image, Matrix4x4 matrix)> drawn = new List<(Rect, string, Texture, Matrix4x4)>();
 		public static bool quitAsked;
 		public static string openedURL;
@@ -54,25 +55,24 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = step * Time.timeScale;
 			Time.time += Time.deltaTime;
+			foreach (var behaviour in Behaviours())
+				if (!behaviour.started && behaviour.Live)
+				{
+					behaviour.started = true;
+					behaviour.Call("Start");
+				}
+			for (fixedTime += Time.deltaTime; fixedTime >= Time.fixedDeltaTime; fixedTime -= Time.fixedDeltaTime)
+				Broadcast("FixedUpdate");
+			Broadcast("Update");
+			foreach (var routine in routines.ToList())
+				if (routines.Contains(routine) && routine.Due)
+					routine.Step();
 			foreach (var load in loads.ToList())
 			{
 				loads.Remove(load);
 				Application.LoadLevel(load.level);
 				load.isDone = true;
 			}
-			foreach (var behaviour in Behaviours())
-				if (!behaviour.started && behaviour.Live)
-				{
-					behaviour.started = true;
-					behaviour.Call("Start");
-					behaviour.Call("Main");
-				}
-			if (Time.timeScale > 0)
-				Broadcast("FixedUpdate");
-			Broadcast("Update");
-			foreach (var routine in routines.ToList())
-				if (routines.Contains(routine) && routine.Due)
-					routine.Step();
 			GUI.matrix = Matrix4x4.identity;
 			drawn.Clear();
 			Broadcast("OnGUI");
@@ -116,6 +116,7 @@ namespace UnityEngine
 			levels.Clear();
 			drawn.Clear();
 			frame = 0;
+			fixedTime = 0;
 			Time.time = Time.deltaTime = 0;
 			Time.timeScale = 1;
 			Input.held.Clear();

@@ -17,7 +17,7 @@ public class BulletScript : MonoBehaviour {
 		bullet.velocity = transform.right * speed;
 	}
 
-	void FixedUpdate () {
+	void Update () {
 	
 		if (Input.GetButtonDown ("Fire1")) {
 			FireRocket ();

@@ -40,7 +40,7 @@ public class CarController : MonoBehaviour {
 			Debug.DrawRay (raycast.position, -Vector2.up * distToGround, Color.red);
 		RaycastHit2D hit = Physics2D.Raycast (raycast.position, -Vector2.up, distToGround);
 
-		distance = hit.point.y - transform.position.y;
+		distance = hit.collider != null ? hit.point.y - transform.position.y : 0;
 		trigfunction = car.TransformDirection (Vector3.right);
 		force.Set (trigfunction.x, trigfunction.y);
 		

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ColideUnlock : MonoBehaviour {
 
-	public void OnTriggerEnter (Collider other) {
+	public void OnTriggerEnter2D (Collider2D other) {
 		if (other.gameObject.tag == "Player")
 		{
 			PlayerPrefs.SetInt("SavedLevel", 1);

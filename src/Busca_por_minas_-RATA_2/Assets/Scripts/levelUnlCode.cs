@@ -9,13 +9,13 @@ public class levelUnlCode : MonoBehaviour {
 	void OnGUI ()
 	{
 		if(levelReached == 1)
-			GUI.Label(new Rect (-1.8f,2,0,0), level1Unlocked);
+			GUI.Label(new Rect (-1.8f,2,level1Unlocked.width,level1Unlocked.height), level1Unlocked);
 		else if (levelReached == 0)
-			GUI.Label(new Rect (-1.8f,2,0,0), level1Locked);
+			GUI.Label(new Rect (-1.8f,2,level1Locked.width,level1Locked.height), level1Locked);
 		
 	}
 	
-	void Main () {
+	void Start () {
 		levelReached  = PlayerPrefs.GetInt ("SavedLevel");
 	}
 }

@@ -17,8 +17,8 @@ public class CarEnabler : MonoBehaviour
 		AsyncOperation async = Application.LoadLevelAsync(levelToLoad);
 		while (!async.isDone) 
 		{
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).enabled = true;
 			yield return null;
 		}
+		((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).enabled = true;
 	}
 }

@@ -245,11 +245,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityScript.Lang
-{
-	public static class UnityRuntimeServices
-	{
-		public static readonly IEnumerator EmptyEnumerator = new object[0].GetEnumerator();
-	}
-}

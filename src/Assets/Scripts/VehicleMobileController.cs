@@ -21,13 +21,13 @@ public class VehicleMobileController : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.1f);
 		this.testObject = GameObject.FindWithTag("Player");
-		base.StartCoroutine("CoStart");
+		StartCoroutine("CoStart");
 	}
 
 	IEnumerator CoStart ()
 	{
 		while (true)
-			yield return base.StartCoroutine(this.CoUpdate());
+			yield return StartCoroutine(this.CoUpdate());
 	}
 
 	IEnumerator CoUpdate ()
@@ -50,7 +50,7 @@ public class VehicleMobileController : MonoBehaviour
 		{
 			this.testObject.GetComponent<Rigidbody2D>().AddTorque(-this.Rotation);
 		}
-		return UnityScript.Lang.UnityRuntimeServices.EmptyEnumerator;
+		yield break;
 	}
 
 	void OnMouseEnter ()

@@ -48,10 +48,9 @@ public class PauseMenu : MonoBehaviour
 
     IEnumerator Start ()
     {
-        bool a = true;
         yield return new WaitForSeconds(.1f);
 
-        if(isNoTarget == a)
+        if(isNoTarget == true)
         { target1 = GameObject.FindWithTag ("Shell");
             target2 = GameObject.FindWithTag("Bullet");
             target3 = GameObject.FindWithTag("Muzzle");

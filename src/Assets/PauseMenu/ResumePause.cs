@@ -31,10 +31,9 @@ public class ResumePause : MonoBehaviour
    
     IEnumerator Start()
     {
-        bool a = true;
         yield return new WaitForSeconds(.1f);
 
-        if (isNoTarget == a)
+        if (isNoTarget == true)
         {
             target1 = GameObject.FindWithTag("Shell");
             target2 = GameObject.FindWithTag("Bullet");

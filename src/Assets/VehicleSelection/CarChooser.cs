@@ -14,42 +14,40 @@ public class CarChooser : MonoBehaviour
 
 	void OnMouseUp()
 	{
-		bool a = true;
-
-		if (is4x4 == a) 
+		if (is4x4 == true) 
 		{
 			target.GetComponent<Animation> ().Play ("VehSelected");
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehOne = true;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehOne = true;
 		} else 
 		{
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehOne = false;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehOne = false;
 		}
 
-		if (isSport == a) 
+		if (isSport == true) 
 		{
 			target1.GetComponent<Animation> ().Play ("VehSelected");
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehTwo = true;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehTwo = true;
 		} else 
 		{
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehTwo = false;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehTwo = false;
 		}
 
-		if (isSuperSport == a) 
+		if (isSuperSport == true) 
 		{
 			target2.GetComponent<Animation> ().Play ("VehSelected");
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehThree = true;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehThree = true;
 		} else 
 		{
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehThree = false;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehThree = false;
 		}
 
-		if (isBike == a) 
+		if (isBike == true) 
 		{
 			target3.GetComponent<Animation> ().Play ("VehSelected");
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehFour = true;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehFour = true;
 		} else 
 		{
-			((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).isVehFour = false;
+			objectWithOtherScript.GetComponent<CarSpawner> ().isVehFour = false;
 		}
 	}
 }

@@ -19,6 +19,6 @@ public class CarEnabler : MonoBehaviour
 		{
 			yield return null;
 		}
-		((CarSpawner)objectWithOtherScript.GetComponent (typeof(CarSpawner))).enabled = true;
+		objectWithOtherScript.GetComponent<CarSpawner> ().enabled = true;
 	}
 }

@@ -19,20 +19,19 @@ public class CarSpawner : MonoBehaviour
 
 	void Start ()
 	{
-		bool i = true;
-		if (isVehOne == i) 
+		if (isVehOne == true) 
 		{
 			LoadVeh1();
 		}
-		if (isVehTwo == i) 
+		if (isVehTwo == true) 
 		{
 			LoadVeh2();
 		}
-		if (isVehThree == i) 
+		if (isVehThree == true) 
 		{
 			LoadVeh3();
 		}
-		if (isVehFour == i) 
+		if (isVehFour == true) 
 		{
 			LoadVeh4();
 		}

@@ -35,8 +35,7 @@ public class CarController : MonoBehaviour {
 
 	void Update () {
 		
-		bool DebugOn = true;
-		if (isRaycastDebug == DebugOn)
+		if (isRaycastDebug == true)
 			Debug.DrawRay (raycast.position, -Vector2.up * distToGround, Color.red);
 		RaycastHit2D hit = Physics2D.Raycast (raycast.position, -Vector2.up, distToGround);
 

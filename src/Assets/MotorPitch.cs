@@ -2,12 +2,7 @@ using UnityEngine;
 
 public class MotorPitch : MonoBehaviour
 {
-    public float audioClipSpeed;
-
-    public MotorPitch()
-    {
-        audioClipSpeed = 5.0f;
-    }
+    public float audioClipSpeed = 5.0f;
 
     void Update()
     {
